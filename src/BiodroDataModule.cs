@@ -61,7 +61,7 @@ namespace Lormebex.Biodra
 			this.GetDataMap (control).Set ();
 		}
 
-		public override Lormebex.Printing.Render FillRender(Render render)
+		public override Render FillRender(Render render)
 		{
 			render = base.FillRender (render);
 
