@@ -24,8 +24,8 @@ namespace Lormebex.Biodra
 		public override void Initialize()
 		{
 			base.Initialize ();
-			// Default 1 equals ROZWOJ_PRAWIDLOWY, so a new examination prints without underline.
-			this [ROZWOJ_KEY] = 1;
+			// A new examination prints without underline.
+			this [ROZWOJ_KEY] = ROZWOJ_PRAWIDLOWY;
 			this [ROZWOJ_INNY_KEY] = "";
 			this [OCENA_KEY] = 1;
 			this [MORFO_KEY] = "";
