@@ -37,8 +37,7 @@ namespace Lormebex.Biodra
 		{
 			DataMap map = new DataMap(this);
 			// For any other control the map stays without registrations.
-			if( control is Biodro ){
-				Biodro self = control as Biodro;
+			if( control is Biodro self ){
 				map.Register (ROZWOJ_KEY, self.RozwojGroup, typeof (RadioButton));
 				map.Register (ROZWOJ_INNY_KEY, self.Rozwoj, typeof (string));
 				map.Register (OCENA_KEY, self.OcenaGroup, typeof (RadioButton));
